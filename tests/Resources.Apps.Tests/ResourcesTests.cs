@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Resources;
 using AutoMate.Resources.Apps.ConfigEditor;
+using AutoMate.Resources.Apps.Execute;
 using Xunit;
 
 namespace AutoMate.Resources.Apps.Tests {
@@ -15,6 +16,7 @@ namespace AutoMate.Resources.Apps.Tests {
 
         [Theory]
         [InlineData(typeof(ConfigEditorResources))]
+        [InlineData(typeof(ExecuteResources))]
         public void EveryTextIsFoundAndFormatStringsFillTheirPlaceholders(Type type) {
             foreach (PropertyInfo property in Texts(type)) {
                 string text = (string)property.GetValue(null);
@@ -30,6 +32,7 @@ namespace AutoMate.Resources.Apps.Tests {
 
         [Theory]
         [InlineData(typeof(ConfigEditorResources))]
+        [InlineData(typeof(ExecuteResources))]
         public void CultureWithoutResourcesFallsBackToNeutralTexts(Type type) {
             PropertyInfo culture = type.GetProperty("Culture");
             var manager = (ResourceManager)type.GetProperty("ResourceManager").GetValue(null);
